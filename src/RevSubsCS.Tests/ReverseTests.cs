@@ -26,6 +26,7 @@ namespace RevSubsCS.Tests
         [InlineData("-שלום", "-םולש")]                   // symbol at the start only
         [InlineData("שלום!", "םולש!")]                   // symbol at the end only
         [InlineData("...שלום!", "...םולש!")]             // symbols at both ends
+        [InlineData("...", "...")]                       // symbols only
         public void RevMasterRules(string line, string expected)
         {
             Assert.Equal(expected, LineReverseMaster.RevMaster(line));

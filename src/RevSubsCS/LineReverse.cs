@@ -142,7 +142,7 @@ namespace RevSubs
                 }
                 i++;
             }
-            if (ae == oldLine.Length - 1)
+            if (ae >= oldLine.Length - 1)
             {
                 return oldLine;
             }
