@@ -9,16 +9,16 @@ namespace RevSubs
     {
         public static void ReverseFile(string inPath, string outPath)
         {
-            byte[] lines = File.ReadAllBytes(inPath);
-            File.WriteAllBytes("temp.srt", Encoding.Convert(Encoding.GetEncoding(28598), Encoding.UTF8, lines));
-            string[] lines2 = File.ReadAllLines("temp.srt");
+            byte[] bytes = File.ReadAllBytes(inPath);
+            File.WriteAllBytes("temp.srt", Encoding.Convert(Encoding.GetEncoding(28598), Encoding.UTF8, bytes));
+            string[] lines = File.ReadAllLines("temp.srt");
 
-            Console.WriteLine("Number of lines in the input file: "+ lines2.Length + ".");
+            Console.WriteLine("Number of lines in the input file: "+ lines.Length + ".");
 
-            string[] newLines = new string[lines2.Length];
-            for (int j = 0; j < lines2.Length; j++)
+            string[] newLines = new string[lines.Length];
+            for (int j = 0; j < lines.Length; j++)
             {
-                newLines[j] = LineReverseMaster.RevMaster(lines2[j]);
+                newLines[j] = LineReverseMaster.RevMaster(lines[j]);
             }
             System.IO.File.WriteAllLines(outPath, newLines);
             System.Console.WriteLine("Reversed file saved into '" + outPath + "' directory.");
@@ -27,17 +27,17 @@ namespace RevSubs
 
         public static void ReverseStack(string inPath, string outPath)
         {
-            byte[] lines = File.ReadAllBytes(inPath);
-            File.WriteAllBytes("temp.srt", Encoding.Convert(Encoding.GetEncoding(28598), Encoding.UTF8, lines));
-            string[] lines2 = File.ReadAllLines("temp.srt");
+            byte[] bytes = File.ReadAllBytes(inPath);
+            File.WriteAllBytes("temp.srt", Encoding.Convert(Encoding.GetEncoding(28598), Encoding.UTF8, bytes));
+            string[] lines = File.ReadAllLines("temp.srt");
 
             int nextID = 1;
             int outID = 1;
-            for (int i = 0; i < lines2.Length; i++)
+            for (int i = 0; i < lines.Length; i++)
             {
-                for (int j = 0; j < (lines2.Length / 3); j++)
+                for (int j = 0; j < (lines.Length / 3); j++)
                 {
-                    if (lines2[i] == (j.ToString()))
+                    if (lines[i] == (j.ToString()))
                     {
                         outID = j; //Find out how many subtitles there are in the original subtitle file
                     }
