@@ -133,16 +133,16 @@ namespace RevSubs
                 return oldLine;
             }
             int i = 0;
-            int ae = 0;
+            int symTotal = 0;
             while (i < oldLine.Length) //If all but one of the characters are symbols or digits, return line immediatly.
             {
                 if (oldLine[i] > ' ' && oldLine[i] < 'A')
                 {
-                    ae = ae + 1;
+                    symTotal = symTotal + 1;
                 }
                 i++;
             }
-            if (ae >= oldLine.Length - 1)
+            if (symTotal >= oldLine.Length - 1)
             {
                 return oldLine;
             }
@@ -203,12 +203,12 @@ namespace RevSubs
             {
                 string symEnd = "", symBuff = "", symBeg = "";
 
-                int symCount2 = 0;
+                int symCountBeg = 0;
                 i = 0;
                 while ((oldLine[i] > ' ' && oldLine[i] < '0') || (oldLine[i] > '9' && oldLine[i] < 'A')) //Get the symbol(s) at the beginning
                 {
                     symBeg = symBeg + oldLine[i];
-                    symCount2 = symCount2 + 1;
+                    symCountBeg = symCountBeg + 1;
                     i = i + 1;
                     if (i > oldLine.Length - 1)
                     {
@@ -216,11 +216,11 @@ namespace RevSubs
                     }
                 }
                 i = oldLine.Length - 1;
-                int symCount3 = 0;
+                int symCountEnd = 0;
                 while (oldLine[i] > ' ' && oldLine[i] < 'A' && i > 0) //Get the symbol(s) on the end
                 {
                     symEnd = symEnd + oldLine[i];
-                    symCount3 = symCount3 + 1;
+                    symCountEnd = symCountEnd + 1;
                     i = i - 1;
                 }
                 for (int k = symEnd.Length - 1; k >= 0; k--) //Revers them into proper order
@@ -228,8 +228,8 @@ namespace RevSubs
                     symBuff = symBuff + symEnd[k];
                 }
 
-                i = symCount2;
-                while (i < oldLine.Length - symCount3) //Get the middle section from the origonal string
+                i = symCountBeg;
+                while (i < oldLine.Length - symCountEnd) //Get the middle section from the origonal string
                 {
                     newLine = newLine + oldLine[i];
                     i = i + 1;
