@@ -14,26 +14,26 @@ namespace RevSubs
 
         private void InputClick(object sender, System.Windows.RoutedEventArgs e)
         {
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
-            openFileDialog1.Filter = "SubRip Text (.srt)|*.srt";
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Filter = "SubRip Text (.srt)|*.srt";
 
-            if (openFileDialog1.ShowDialog() == true)
+            if (openFileDialog.ShowDialog() == true)
             {
-                inputPath.Text = openFileDialog1.FileName;
-                outputPath.Text = openFileDialog1.FileName.TrimEnd('t').TrimEnd('r').TrimEnd('s').TrimEnd('.') + "-R.srt";
+                inputPath.Text = openFileDialog.FileName;
+                outputPath.Text = openFileDialog.FileName.TrimEnd('t').TrimEnd('r').TrimEnd('s').TrimEnd('.') + "-R.srt";
             }
         }
 
         private void OutputClick(object sender, System.Windows.RoutedEventArgs e)
         {
-            var saveFileDialog1 = new SaveFileDialog();
-            saveFileDialog1.FileName = "Reversed";
-            saveFileDialog1.DefaultExt = ".srt";
-            saveFileDialog1.Filter = "SubRip Text (.srt)|*.srt";
+            var saveFileDialog = new SaveFileDialog();
+            saveFileDialog.FileName = "Reversed";
+            saveFileDialog.DefaultExt = ".srt";
+            saveFileDialog.Filter = "SubRip Text (.srt)|*.srt";
 
-            if (saveFileDialog1.ShowDialog() == true)
+            if (saveFileDialog.ShowDialog() == true)
             {
-                outputPath.Text = saveFileDialog1.FileName;
+                outputPath.Text = saveFileDialog.FileName;
             }
         }
 
